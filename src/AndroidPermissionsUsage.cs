@@ -59,12 +59,10 @@ public class AndroidPermissionsUsage
             (grantedPermission) =>
             {
                 Debug.Log("permissions granted");
-                return;
             },
             (deniedPermission) =>
             {
                 Debug.Log("permissions denied");
-                return;
             }));
     }
 
